@@ -42,6 +42,8 @@ namespace Plugin.Extension.Tests
         [Theory]
         [InlineData(LogEventLevel.Error, true, "ERROR Sync failed System.InvalidOperationException: Order not found")]
         [InlineData(LogEventLevel.Error, false, "ERROR Sync failed")]
+        [InlineData(LogEventLevel.Fatal, true, "ERROR Sync failed System.InvalidOperationException: Order not found")]
+        [InlineData(LogEventLevel.Fatal, false, "ERROR Sync failed")]
         [InlineData(LogEventLevel.Warning, true, "WARN Sync failed")]
         public void LevelPicksLogMethodAndKeepsExceptionOnlyForErrors(LogEventLevel level, bool withException, string expected)
         {

@@ -23,13 +23,13 @@ namespace Plugin.Extension.LogEventSinks
             // means Serilog's default formatting.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Only Error events pass the exception on; for every other level the exception is
-            // dropped and only the message text is logged.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Only Error and Fatal events pass the exception on; for every other level the exception
+            // is dropped and only the message text is logged.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             } else if (logEvent.Level == LogEventLevel.Information)
@@ -38,8 +38,7 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Verbose, Debug, Warning and Fatal all end up here, so Fatal events are written
-                // as warnings.
+                // Verbose, Debug and Warning all end up here.
                 PluginContext.Log.Warn(message);
             }
         }
